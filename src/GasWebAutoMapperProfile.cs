@@ -1,5 +1,7 @@
 using AutoMapper;
+using Zalvotia.Ics.Gas.Clients;
 using Zalvotia.Ics.Gas.Clients.Dtos;
+using Zalvotia.Ics.Gas.Records;
 using Zalvotia.Ics.Gas.Web.Pages.Clients.GasClient.ViewModels;
 using Zalvotia.Ics.Gas.Web.Pages.Clients.GasClientAlarmSetting.ViewModels;
 
@@ -17,5 +19,11 @@ public class GasWebAutoMapperProfile : Profile
         CreateMap<CreateEditGasClientViewModel, CreateUpdateGasClientDto>();
         CreateMap<GasClientAlarmSettingDto, CreateEditGasClientAlarmSettingViewModel>();
         CreateMap<CreateEditGasClientAlarmSettingViewModel, CreateUpdateGasClientAlarmSettingDto>();
+        // Entities: inputs map by their own members, an entity's Id stays its own.
+        CreateMap<GasClient, GasClientDto>();
+        CreateMap<CreateUpdateGasClientDto, GasClient>(MemberList.Source);
+        CreateMap<GasClientAlarmSetting, GasClientAlarmSettingDto>();
+        CreateMap<CreateUpdateGasClientAlarmSettingDto, GasClientAlarmSetting>(MemberList.Source);
+        CreateMap<GasAlarmRecord, GasAlarmRecordDto>();
     }
 }

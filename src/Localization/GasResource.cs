@@ -1,0 +1,3 @@
+namespace Zalvotia.Ics.Gas.Localization;
+
+public class GasResource;
